@@ -1,0 +1,286 @@
+// Stand-in for the Unity engine's scripting API (UnityEngine): only the members that the game's
+// scripts in src/ call, plus what the start in player/ needs to build a scene. Art and sound are
+// blank placeholders: a Sprite or an AudioClip is a name only, and a played sound is printed.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class GameObject
+    {
+        public string name;
+        public string tag = "Untagged";
+        public bool activeSelf { get; private set; } = true;
+
+        private readonly List<Component> components = new List<Component>();
+
+        /// <summary>
+        /// A new object joins the loaded scene, with a RectTransform as its transform.
+        /// </summary>
+        public GameObject(string name)
+        {
+            this.name = name;
+            AddComponent<RectTransform>();
+            Engine.objects.Add(this);
+        }
+
+        public GameObject gameObject
+        {
+            get { return this; }
+        }
+
+        public Transform transform
+        {
+            get { return (Transform)components[0]; }
+        }
+
+        public void SetActive(bool value)
+        {
+            activeSelf = value;
+        }
+
+        public T GetComponent<T>()
+        {
+            foreach (Component component in components)
+            {
+                if (component is T found)
+                {
+                    return found;
+                }
+            }
+            return default(T);
+        }
+
+        public T AddComponent<T>() where T : Component
+        {
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type componentType)
+        {
+            Component component = (Component)Activator.CreateInstance(componentType);
+            component.gameObject = this;
+            components.Add(component);
+            return component;
+        }
+
+        internal List<Component> Components()
+        {
+            return components;
+        }
+
+        /// <summary>
+        /// The first active object of the loaded scene with this name, or null.
+        /// </summary>
+        public static GameObject Find(string name)
+        {
+            return Engine.objects.Find(o => o.activeSelf && o.name == name);
+        }
+
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+        {
+            return Engine.objects.FindAll(o => o.activeSelf && o.tag == tag).ToArray();
+        }
+    }
+
+    public class Component
+    {
+        public GameObject gameObject { get; internal set; }
+
+        public Transform transform
+        {
+            get { return gameObject.transform; }
+        }
+
+        public T GetComponent<T>()
+        {
+            return gameObject.GetComponent<T>();
+        }
+    }
+
+    public class Transform : Component
+    {
+        public Vector2 position;
+        public Vector3 localEulerAngles;
+    }
+
+    public class RectTransform : Transform
+    {
+        public Vector2 sizeDelta;
+
+        public Rect rect
+        {
+            get { return new Rect(sizeDelta.x, sizeDelta.y); }
+        }
+    }
+
+    public class MonoBehaviour : Component
+    {
+        /// <summary>
+        /// Calls the named method of this script once that much game time has passed.
+        /// </summary>
+        public void Invoke(string methodName, float time)
+        {
+            Engine.Invoke(this, methodName, time);
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public class SerializeField : Attribute
+    {
+    }
+
+    public struct Vector2
+    {
+        public float x;
+        public float y;
+
+        public Vector2(float x, float y)
+        {
+            this.x = x;
+            this.y = y;
+        }
+    }
+
+    public struct Vector3
+    {
+        public float x;
+        public float y;
+        public float z;
+
+        public Vector3(float x, float y, float z)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+    }
+
+    public struct Rect
+    {
+        public float width;
+        public float height;
+
+        public Rect(float width, float height)
+        {
+            this.width = width;
+            this.height = height;
+        }
+    }
+
+    public struct Color
+    {
+        public float r;
+        public float g;
+        public float b;
+        public float a;
+
+        public Color(float r, float g, float b, float a)
+        {
+            this.r = r;
+            this.g = g;
+            this.b = b;
+            this.a = a;
+        }
+
+        public static Color white
+        {
+            get { return new Color(1f, 1f, 1f, 1f); }
+        }
+    }
+
+    public class Sprite
+    {
+        public string name;
+    }
+
+    public class AudioClip
+    {
+        public string name;
+    }
+
+    public class AudioSource : Component
+    {
+        public AudioClip clip;
+        public bool isPlaying { get; private set; }
+
+        public void Play()
+        {
+            isPlaying = true;
+            Console.WriteLine("(sound) " + (clip == null ? "none" : clip.name));
+        }
+    }
+
+    /// <summary>
+    /// Saved settings, kept in memory for the life of the process.
+    /// </summary>
+    public static class PlayerPrefs
+    {
+        private static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public static int GetInt(string key)
+        {
+            return values.TryGetValue(key, out object value) && value is int number ? number : 0;
+        }
+
+        public static void SetInt(string key, int value)
+        {
+            values[key] = value;
+        }
+
+        public static string GetString(string key)
+        {
+            return values.TryGetValue(key, out object value) && value is string text ? text : "";
+        }
+
+        public static void SetString(string key, string value)
+        {
+            values[key] = value;
+        }
+
+        public static bool HasKey(string key)
+        {
+            return values.ContainsKey(key);
+        }
+
+        public static void DeleteAll()
+        {
+            values.Clear();
+        }
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message)
+        {
+            Console.WriteLine(message);
+        }
+
+        public static void LogError(object message)
+        {
+            Console.WriteLine("ERROR: " + message);
+        }
+    }
+
+    public static class Random
+    {
+        private static System.Random generator = new System.Random();
+
+        /// <summary>
+        /// A whole number from min up to, but not including, max.
+        /// </summary>
+        public static int Range(int min, int max)
+        {
+            return generator.Next(min, max);
+        }
+    }
+
+    /// <summary>
+    /// The screen in pixels: portrait unless set.
+    /// </summary>
+    public static class Screen
+    {
+        public static int width = 1080;
+        public static int height = 1920;
+    }
+}
