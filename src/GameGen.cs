@@ -2805,9 +2805,9 @@ public class GameGen : MonoBehaviour
 	void Start()
 	{
 		// free mode?
-		if (PlayerPrefs.GetInt("freeMode") == 1)
+		if (PlayerPrefs.GetInt("free_mode") == 1)
 		{
-			// Free mode is read from PlayerPrefs key "freeMode". It drives the score stop at the
+			// Free mode is read from PlayerPrefs key "free_mode". It drives the score stop at the
 			// end of WordMade.
 			freeMode = true;
 		}
@@ -3104,7 +3104,7 @@ public class GameGen : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sets the round to its starting state. It also clears the "tempScore" and "tempWordsMade"
+	/// Sets the round to its starting state. It also clears the "temp_score" and "words_made"
 	/// PlayerPrefs keys.
 	/// </summary>
 	public void ResetValues()
@@ -3129,8 +3129,8 @@ public class GameGen : MonoBehaviour
 		introCountDown = 3;
 		wordsMade = "";
 		timeLeft = 60;
-		PlayerPrefs.SetString("tempScore", "");
-		PlayerPrefs.SetString("tempWordsMade", "");
+		PlayerPrefs.SetString("temp_score", "");
+		PlayerPrefs.SetString("words_made", "");
 	}
 
 	public void HideWordMadeFooter()
@@ -3793,11 +3793,11 @@ public class GameGen : MonoBehaviour
 
         if (rainbowFadeOut && !rainbowFadeIn)
         {
-            // The fade-out stops at 0.1 rather than 0. The overlays are not deactivated here, so
-            // they keep a faint alpha once hidden.
-            if (rainbowAlpha > 0.1f)
+            // The fade-out goes down to 0, so the overlays end fully transparent. They are not
+            // deactivated here.
+            if (rainbowAlpha > 0f)
             {
-                rainbowAlpha -= 0.05f;
+                rainbowAlpha = Math.Max(0f, rainbowAlpha - 0.05f);
                 Color alpha = rainbowOnset.GetComponent<Image>().color;
                 alpha.a = rainbowAlpha;
                 rainbowOnset.GetComponent<Image>().color = alpha;

@@ -149,10 +149,6 @@ public class HighScoreAnimations : MonoBehaviour {
         goBack = true;
     }
 
-    /// <summary>
-    /// twitterLoginImage, instagramLoginImage and scoreBGImage are not set here and keep their own
-    /// alpha.
-    /// </summary>
     public void updateColor()
     {
         Color tmpColor = logoImage.color;
@@ -271,6 +267,17 @@ public class HighScoreAnimations : MonoBehaviour {
         tmpColor.a = curAlpha;
         facebookLoginImage.color = tmpColor;
 
+        tmpColor = twitterLoginImage.color;
+        tmpColor.a = curAlpha;
+        twitterLoginImage.color = tmpColor;
+
+        tmpColor = instagramLoginImage.color;
+        tmpColor.a = curAlpha;
+        instagramLoginImage.color = tmpColor;
+
+        tmpColor = scoreBGImage.color;
+        tmpColor.a = curAlpha;
+        scoreBGImage.color = tmpColor;
 
         tmpColor = registerTitleText.color;
         tmpColor.a = curAlpha;
