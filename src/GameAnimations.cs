@@ -14,8 +14,8 @@ public class GameAnimations : MonoBehaviour
 
     // degrees a frame
     public float turnStep = 45f;
-    public float angle;
 
+    private float angle;
     private bool turning;
     private bool turningBack;
 

@@ -17,7 +17,7 @@ namespace UnityEngine
 
         public static Action<string> sceneBuilder;
         public static string sceneName { get; private set; }
-        public static long timeMilliseconds { get; private set; }
+        private static long timeMilliseconds;
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
 

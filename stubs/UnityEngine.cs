@@ -202,11 +202,9 @@ namespace UnityEngine
     public class AudioSource : Component
     {
         public AudioClip clip;
-        public bool isPlaying { get; private set; }
 
         public void Play()
         {
-            isPlaying = true;
             Console.WriteLine("(sound) " + (clip == null ? "none" : clip.name));
         }
     }

@@ -54,13 +54,13 @@ public class GameTests : SceneTest
         PlayerPrefs.SetInt("cur_sound", sound);
         ScenePlayer.Start("Game");
         MakeWord("c", "at", 1, 1);
-        Assert.Equal(madeClip, Game.gameSound.clip.name);
+        Assert.True(Heard(madeClip));
 
         SetTile("onset_4", "v", 1);
         SetTile("rime_4", "ib", 1);
         ScenePlayer.Press("onset_4");
         ScenePlayer.Press("rime_4");
-        Assert.Equal(failedClip, Game.gameSound.clip.name);
+        Assert.True(Heard(failedClip));
     }
 
     [Fact]
@@ -75,8 +75,7 @@ public class GameTests : SceneTest
         Assert.Equal("c", Shown("onset_top_text"));
         Assert.Equal("4", Shown("score_text"));
         Assert.Equal("cat +4", Shown("wordMadeFooterObj"));
-        Assert.Equal("wordMadeClassic", Game.gameSound.clip.name);
-        Assert.True(Game.gameSound.isPlaying);
+        Assert.True(Heard("wordMadeClassic"));
         // Both tiles took a new 1-point text and have turned back.
         Assert.Contains(Shown("onset_1_text"), Game.wordList.onsetList1);
         Assert.Equal("1", Shown("onset_1_value"));
@@ -92,7 +91,7 @@ public class GameTests : SceneTest
         ScenePlayer.Press("rime_4");
         Assert.Equal("2", Shown("score_text"));
         Assert.Equal("-2", Shown("wordMadeFooterObj"));
-        Assert.Equal("wordNotMadeClassic", Game.gameSound.clip.name);
+        Assert.True(Heard("wordNotMadeClassic"));
         Assert.Equal("v", Shown("onset_4_text"));
     }
 
@@ -140,8 +139,7 @@ public class GameTests : SceneTest
         Assert.Equal(1, Game.curLevel);
         Assert.Equal("90", Shown("time_text"));
         Assert.True(Active("vfxWordMade"));
-        Assert.Equal("levelUpClassic", Game.levelSound.clip.name);
-        Assert.True(Game.levelSound.isPlaying);
+        Assert.True(Heard("levelUpClassic"));
         ScenePlayer.Wait(2.4f);
         Assert.False(Active("vfxWordMade"));
     }
@@ -315,7 +313,7 @@ public class GameTests : SceneTest
         ScenePlayer.Press("volume");
         Assert.Equal(0, PlayerPrefs.GetInt("volume_on"));
         MakeWord("c", "at", 1, 1);
-        Assert.False(Game.gameSound.isPlaying);
+        Assert.False(Heard("wordMade"));
 
         ScenePlayer.Press("home");
         Assert.Equal("Menu", Engine.sceneName);

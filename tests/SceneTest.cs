@@ -14,13 +14,23 @@ using Xunit;
 /// </summary>
 public abstract class SceneTest
 {
+    private readonly StringWriter output = new StringWriter();
+
     protected SceneTest()
     {
-        Console.SetOut(TextWriter.Null);
+        Console.SetOut(output);
         PlayerPrefs.DeleteAll();
         GameServices.Instance = new GameServices();
         UnityEngine.Screen.width = 1080;
         UnityEngine.Screen.height = 1920;
+    }
+
+    /// <summary>
+    /// Whether the named clip has played since the test began; a played sound is printed.
+    /// </summary>
+    protected bool Heard(string clip)
+    {
+        return output.ToString().Contains("(sound) " + clip);
     }
 
     protected static GameGen Game
