@@ -33,7 +33,7 @@ public static class ScenePlayer
         foreach (GameObject gameObject in Engine.sceneObjects)
         {
             InputField found = gameObject.GetComponent<InputField>();
-            if (found != null && gameObject.activeSelf && found.interactable)
+            if (found != null && Scenes.CanPress(gameObject))
             {
                 field = found;
             }

@@ -72,7 +72,7 @@ public static class Scenes
         return names;
     }
 
-    private static bool CanPress(GameObject gameObject)
+    public static bool CanPress(GameObject gameObject)
     {
         Selectable selectable = gameObject.GetComponent<Selectable>();
         return gameObject.activeSelf && (selectable == null || selectable.interactable);
