@@ -189,6 +189,7 @@ public class GameGen : MonoBehaviour
     public float rainbowAlpha;
     public int onsetTries;
     public int rimeTries;
+    public int pairTries;
 
     [SerializeField] private GameObject vfxWordMade;
 
@@ -217,6 +218,7 @@ public class GameGen : MonoBehaviour
 
                 onsetTries = 0;
                 rimeTries = 0;
+                pairTries = 0;
                 FindMatch();
             }
         }
@@ -364,7 +366,7 @@ public class GameGen : MonoBehaviour
 
         // With nothing held, both slot numbers advance by one on each pass. Pairs are tested in
         // step, for example (3,5), then (4,6), then (5,7).
-        while (hasWordCheck == 0 && onsetHeld == false && rimeHeld == false)
+        while (hasWordCheck == 0 && onsetHeld == false && rimeHeld == false && pairTries < 12)
         {
             // reset prev found
             if (!hintShown)
@@ -377,6 +379,8 @@ public class GameGen : MonoBehaviour
                 {
                     rimesList[i].GetComponent<RimeObject>().isHint = false;
                 }
+
+                pairTries++;
 
                 curRimeNum++;
 

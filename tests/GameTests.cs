@@ -1,3 +1,5 @@
+using System;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -216,7 +218,7 @@ public class GameTests : SceneTest
     }
 
     [Fact]
-    public void HintSearchPairsAHeldTileWithATileOfTheOtherSide()
+    public void HintSearchPairsAHeldTileWithATileOfTheOtherSideAndGivesUpWhenNoPairIsAWord()
     {
         ScenePlayer.Start("Game");
         ScenePlayer.Press("onset_1");
@@ -235,6 +237,18 @@ public class GameTests : SceneTest
         Assert.True(Find<RimeObject>("rime_3").isHint);
         Assert.True(Find<OnsetObject>("onset_2").isHint);
         Assert.False(Find<OnsetObject>("onset_1").isHint);
+
+        // Nothing held: "cat" is on the board, but none of the 12 pairs stepped through is a word.
+        ScenePlayer.Start("Game");
+        for (int slot = 1; slot <= 12; slot++)
+        {
+            SetTile("onset_" + slot, slot == 1 ? "c" : "z", 1);
+            SetTile("rime_" + slot, slot == 5 ? "at" : slot == 12 ? "ib" : "ub", 1);
+        }
+        Task round = Task.Run(() => ScenePlayer.Wait(6));
+        Assert.True(round.Wait(TimeSpan.FromSeconds(10)), "the hint search never ended");
+        Assert.False(Game.hintShown);
+        Assert.Equal("54", Shown("time_text"));
     }
 
     [Fact]
