@@ -79,16 +79,24 @@ public static class ScenePlayer
     }
 
     /// <summary>
-    /// Every active object that shows text, "name: text", then the buttons that can be pressed.
+    /// Every active object that can be seen: an image as "name: [sprite]" with its colour where
+    /// that is not plain white, a text as "name: text"; then the buttons that can be pressed.
     /// </summary>
     public static List<string> Screen()
     {
         List<string> lines = new List<string>();
         foreach (GameObject gameObject in Engine.sceneObjects)
         {
+            Image image = gameObject.GetComponent<Image>();
+            if (gameObject.activeSelf && image != null && image.color.a > 0f)
+            {
+                Color color = image.color;
+                string tint = color.r == 1f && color.g == 1f && color.b == 1f && color.a == 1f ? "" : " (" + string.Join(", ", Number(color.r), Number(color.g), Number(color.b), Number(color.a)) + ")";
+                lines.Add(gameObject.name + ": [" + (image.sprite != null ? image.sprite.name : "image") + "]" + tint);
+            }
             Text text = gameObject.GetComponent<Text>();
             TextMeshProUGUI textMesh = gameObject.GetComponent<TextMeshProUGUI>();
-            string shown = text != null ? text.text : textMesh != null ? textMesh.text : "";
+            string shown = text != null && text.color.a > 0f ? text.text : textMesh != null ? textMesh.text : "";
             if (gameObject.activeSelf && shown.Length > 0)
             {
                 lines.Add(gameObject.name + ": " + shown);
@@ -96,5 +104,10 @@ public static class ScenePlayer
         }
         lines.Add("buttons: " + string.Join(", ", Scenes.PressableButtons()));
         return lines;
+    }
+
+    private static string Number(float value)
+    {
+        return value.ToString("0.##", CultureInfo.InvariantCulture);
     }
 }

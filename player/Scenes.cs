@@ -101,10 +101,11 @@ public static class Scenes
         new GameObject("score_text").AddComponent<TextMeshProUGUI>().text = "0";
         new GameObject("time_text").AddComponent<TextMeshProUGUI>().text = "60";
 
+        // The hint overlays start transparent, as rainbowAlpha does.
         game.rainbowOnset = new GameObject("rainbowOnset");
-        game.rainbowOnset.AddComponent<Image>();
+        game.rainbowOnset.AddComponent<Image>().color = new Color(1f, 1f, 1f, 0f);
         game.rainbowRime = new GameObject("rainbowRime");
-        game.rainbowRime.AddComponent<Image>();
+        game.rainbowRime.AddComponent<Image>().color = new Color(1f, 1f, 1f, 0f);
         game.box1 = new GameObject("box1");
         game.box2 = new GameObject("box2");
         game.wordMadeFooterObj = new GameObject("wordMadeFooterObj");
