@@ -3,6 +3,7 @@
 // blank placeholders: a Sprite or an AudioClip is a name only, and a played sound is printed.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -210,11 +211,51 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Saved settings, kept in memory for the life of the process.
+    /// Saved settings, kept in memory. Once the start gives them a file with UseFile, they are read
+    /// from it and written back to it on every change, one key a line with its type and value:
+    /// "volume_on int 1" or "temp_score string 12".
     /// </summary>
     public static class PlayerPrefs
     {
         private static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        private static string filePath;
+
+        public static void UseFile(string path)
+        {
+            filePath = path;
+            values.Clear();
+            if (!File.Exists(path))
+            {
+                return;
+            }
+            foreach (string line in File.ReadAllLines(path))
+            {
+                string[] parts = line.Split(' ', 3);
+                if (parts.Length == 3 && parts[1] == "int" && int.TryParse(parts[2], out int number))
+                {
+                    values[parts[0]] = number;
+                }
+                else if (parts.Length == 3 && parts[1] == "string")
+                {
+                    values[parts[0]] = parts[2];
+                }
+            }
+        }
+
+        private static void Save()
+        {
+            if (filePath == null)
+            {
+                return;
+            }
+            List<string> lines = new List<string>();
+            foreach (KeyValuePair<string, object> pair in values)
+            {
+                lines.Add(pair.Key + (pair.Value is int ? " int " : " string ") + pair.Value);
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(filePath));
+            File.WriteAllLines(filePath, lines);
+        }
 
         public static int GetInt(string key)
         {
@@ -224,6 +265,7 @@ namespace UnityEngine
         public static void SetInt(string key, int value)
         {
             values[key] = value;
+            Save();
         }
 
         public static string GetString(string key)
@@ -234,6 +276,7 @@ namespace UnityEngine
         public static void SetString(string key, string value)
         {
             values[key] = value;
+            Save();
         }
 
         public static bool HasKey(string key)
@@ -244,6 +287,7 @@ namespace UnityEngine
         public static void DeleteAll()
         {
             values.Clear();
+            Save();
         }
     }
 
