@@ -218,7 +218,7 @@ public class GameTests : SceneTest
     }
 
     [Fact]
-    public void HintSearchPairsAHeldTileWithATileOfTheOtherSideAndGivesUpWhenNoPairIsAWord()
+    public async Task HintSearchPairsAHeldTileWithATileOfTheOtherSideAndGivesUpWhenNoPairIsAWord()
     {
         ScenePlayer.Start("Game");
         ScenePlayer.Press("onset_1");
@@ -246,7 +246,7 @@ public class GameTests : SceneTest
             SetTile("rime_" + slot, slot == 5 ? "at" : slot == 12 ? "ib" : "ub", 1);
         }
         Task round = Task.Run(() => ScenePlayer.Wait(6));
-        Assert.True(round.Wait(TimeSpan.FromSeconds(10)), "the hint search never ended");
+        Assert.True(await Task.WhenAny(round, Task.Delay(TimeSpan.FromSeconds(10))) == round, "the hint search never ended");
         Assert.False(Game.hintShown);
         Assert.Equal("54", Shown("time_text"));
     }
