@@ -79,8 +79,9 @@ public static class ScenePlayer
     }
 
     /// <summary>
-    /// Every active object that can be seen: an image as "name: [sprite]" with its colour where
-    /// that is not plain white, a text as "name: text"; then the buttons that can be pressed.
+    /// Every object active in the hierarchy that can be seen: an image as "name: [sprite]" with its
+    /// colour where that is not plain white, a text as "name: text"; then the buttons that can be
+    /// pressed.
     /// </summary>
     public static List<string> Screen()
     {
@@ -88,7 +89,7 @@ public static class ScenePlayer
         foreach (GameObject gameObject in Engine.sceneObjects)
         {
             Image image = gameObject.GetComponent<Image>();
-            if (gameObject.activeSelf && image != null && image.color.a > 0f)
+            if (gameObject.activeInHierarchy && image != null && image.color.a > 0f)
             {
                 Color color = image.color;
                 string tint = color.r == 1f && color.g == 1f && color.b == 1f && color.a == 1f ? "" : " (" + string.Join(", ", Number(color.r), Number(color.g), Number(color.b), Number(color.a)) + ")";
@@ -97,7 +98,7 @@ public static class ScenePlayer
             Text text = gameObject.GetComponent<Text>();
             TextMeshProUGUI textMesh = gameObject.GetComponent<TextMeshProUGUI>();
             string shown = text != null && text.color.a > 0f ? text.text : textMesh != null ? textMesh.text : "";
-            if (gameObject.activeSelf && shown.Length > 0)
+            if (gameObject.activeInHierarchy && shown.Length > 0)
             {
                 lines.Add(gameObject.name + ": " + shown);
             }

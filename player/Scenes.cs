@@ -142,6 +142,8 @@ public static class Scenes
         box.GetComponent<RectTransform>().position = new Vector2(left, 1700);
         text = new GameObject(name + "_text").AddComponent<Text>();
         value = new GameObject(name + "_value").AddComponent<Text>();
+        text.transform.SetParent(box.transform);
+        value.transform.SetParent(box.transform);
         return box.AddComponent<Image>();
     }
 

@@ -1543,8 +1543,9 @@ public class GameGen : MonoBehaviour
 	}
 
     /// <summary>
-    /// Used for theme 4, whose tiles need white text. All 24 tiles, their values and both top boxes
-    /// are found by name, so all of them must be active when this runs.
+    /// Used for theme 4, whose tiles need white text. All 24 tiles and their values are found by
+    /// name, so they must be active when this runs; the top boxes are hidden by then, so their
+    /// texts are reached through their fields.
     /// </summary>
     public void SetWhiteText()
     {
@@ -1598,10 +1599,10 @@ public class GameGen : MonoBehaviour
 		GameObject.Find("rime_11_value").GetComponent<Text>().color = Color.white;
 		GameObject.Find("rime_12_value").GetComponent<Text>().color = Color.white;
 
-		GameObject.Find("onset_top_text").GetComponent<Text>().color = Color.white;
-		GameObject.Find("rime_top_text").GetComponent<Text>().color = Color.white;
-		GameObject.Find("onset_top_value").GetComponent<Text>().color = Color.white;
-		GameObject.Find("rime_top_value").GetComponent<Text>().color = Color.white;
+		topOnsetText.color = Color.white;
+		topRimeText.color = Color.white;
+		topOnsetValText.color = Color.white;
+		topRimeValText.color = Color.white;
 	}
 
 	public void FinishOnset()

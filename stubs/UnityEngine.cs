@@ -40,6 +40,14 @@ namespace UnityEngine
             activeSelf = value;
         }
 
+        /// <summary>
+        /// Active itself and under parents that are all active.
+        /// </summary>
+        public bool activeInHierarchy
+        {
+            get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
+
         public T GetComponent<T>()
         {
             foreach (Component component in components)
@@ -71,16 +79,16 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The first active object of the loaded scene with this name, or null.
+        /// The first object of the loaded scene with this name that is active in the hierarchy, or null.
         /// </summary>
         public static GameObject Find(string name)
         {
-            return Engine.objects.Find(o => o.activeSelf && o.name == name);
+            return Engine.objects.Find(o => o.activeInHierarchy && o.name == name);
         }
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
-            return Engine.objects.FindAll(o => o.activeSelf && o.tag == tag).ToArray();
+            return Engine.objects.FindAll(o => o.activeInHierarchy && o.tag == tag).ToArray();
         }
     }
 
@@ -103,6 +111,13 @@ namespace UnityEngine
     {
         public Vector2 position;
         public Vector3 localEulerAngles;
+
+        public Transform parent { get; private set; }
+
+        public void SetParent(Transform parent)
+        {
+            this.parent = parent;
+        }
     }
 
     public class RectTransform : Transform

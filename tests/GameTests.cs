@@ -86,6 +86,7 @@ public class GameTests : SceneTest
         Assert.Equal(0f, GameObject.Find("onset_1").transform.localEulerAngles.y);
         ScenePlayer.Wait(1);
         Assert.False(Active("wordMadeFooterObj"));
+        Assert.DoesNotContain(ScenePlayer.Screen(), line => line.StartsWith("rime_top_text"));
 
         SetTile("onset_4", "v", 1);
         SetTile("rime_4", "ib", 1);
