@@ -79,7 +79,8 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The first object of the loaded scene with this name that is active in the hierarchy, or null.
+        /// The first object of the loaded scene with this name that is active in the hierarchy, or
+        /// null.
         /// </summary>
         public static GameObject Find(string name)
         {
