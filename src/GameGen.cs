@@ -108,6 +108,7 @@ public class GameGen : MonoBehaviour
 
     // free mode caps the score
     public bool freeMode = false;
+    public bool gameOverLoaded = false;
     private int numWordsMade = 0;
 
     // picked object vars
@@ -3723,10 +3724,16 @@ public class GameGen : MonoBehaviour
 
 	/// <summary>
 	/// Stores the score and the list of words under "temp_score" and "words_made" before loading
-	/// the Game Over scene.
+	/// the Game Over scene. It runs once: a later call, such as a score-limit dialog's Okay pressed
+	/// after the scene has loaded, does nothing.
 	/// </summary>
 	public void GameOver()
     {
+        if (gameOverLoaded)
+        {
+            return;
+        }
+        gameOverLoaded = true;
         PlayerPrefs.SetString("temp_score", score.ToString());
         PlayerPrefs.SetString("words_made", wordsMade.ToString());
         SceneManager.LoadScene("Game Over");

@@ -11,9 +11,11 @@ public class HighScoresManager : MonoBehaviour {
 
     void Start() {
         string scoreDefaults = "1.Tommy,150" + "/" + "2.George,125" + "/" + "3.Alice,100" + "/" + "4.Emily,75" + "/" + "5.Doug,50";
-        PlayerPrefs.SetString("high_scores", scoreDefaults);
-        highScoresString = scoreDefaults;
-        Debug.Log("wrote defaults");
+        if (!PlayerPrefs.HasKey("high_scores")) {
+            PlayerPrefs.SetString("high_scores", scoreDefaults);
+            Debug.Log("wrote defaults");
+        }
+        highScoresString = PlayerPrefs.GetString("high_scores");
         Debug.Log("highScoresString: " + highScoresString);
         foreach(string s in highScoresString.Split('/')) {
     }

@@ -47,6 +47,10 @@ public class MenuTests : SceneTest
         Assert.Equal(0f, page.scoreBGImage.color.a);
         Frames(10);
         Assert.Equal(0f, page.titleText.color.a);
+
+        PlayerPrefs.SetString("high_scores", "1.Ann,300");
+        ScenePlayer.Start("Menu");
+        Assert.Equal("1.Ann,300", PlayerPrefs.GetString("high_scores"));
     }
 
     [Fact]
