@@ -13,7 +13,6 @@ public class HighScoreTest : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        highscore = new List<Scores>();
         highscore = HighScoreManager._instance.GetHighScore();
 
         foreach(GameObject item in scoreItems)
@@ -23,7 +22,7 @@ public class HighScoreTest : MonoBehaviour
 
         foreach(Scores s in highscore)
         {
-            GameObject newObject = scoreItems[numScores].gameObject;
+            GameObject newObject = scoreItems[numScores];
             ScoreItem scoreItemScript = newObject.GetComponent<ScoreItem>();
             newObject.SetActive(true);
             scoreItemScript.rankText.text = (numScores + 1).ToString();

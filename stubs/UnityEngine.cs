@@ -25,11 +25,6 @@ namespace UnityEngine
             Engine.objects.Add(this);
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public Transform transform
         {
             get { return (Transform)components[0]; }
