@@ -367,7 +367,7 @@ public class GameGen : MonoBehaviour
 
         // With nothing held, both slot numbers advance by one on each pass. Pairs are tested in
         // step, for example (3,5), then (4,6), then (5,7).
-        while (hasWordCheck == 0 && onsetHeld == false && rimeHeld == false && pairTries < 12)
+        while (hasWordCheck == 0 && onsetHeld == false && rimeHeld == false && pairTries < numOnsets)
         {
             // reset prev found
             if (!hintShown)
@@ -3735,7 +3735,7 @@ public class GameGen : MonoBehaviour
         }
         gameOverLoaded = true;
         PlayerPrefs.SetString("temp_score", score.ToString());
-        PlayerPrefs.SetString("words_made", wordsMade.ToString());
+        PlayerPrefs.SetString("words_made", wordsMade);
         SceneManager.LoadScene("Game Over");
     }
 
