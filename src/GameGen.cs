@@ -2846,10 +2846,10 @@ public class GameGen : MonoBehaviour
         rainbowOnset.GetComponent<Image>().color = tempColor;
         rainbowRime.GetComponent<Image>().color = tempColor;
 
-        GameObject theObjCube1 = GameObject.Find("onset_1");
-        GameObject theObjCube2 = GameObject.Find("rime_1");
-        rainbowOnset.GetComponent<RectTransform>().sizeDelta = new Vector2(theObjCube1.GetComponent<RectTransform>().rect.width, theObjCube1.GetComponent<RectTransform>().rect.height);
-        rainbowRime.GetComponent<RectTransform>().sizeDelta = new Vector2(theObjCube2.GetComponent<RectTransform>().rect.width, theObjCube2.GetComponent<RectTransform>().rect.height);
+        GameObject firstOnsetTile = GameObject.Find("onset_1");
+        GameObject firstRimeTile = GameObject.Find("rime_1");
+        rainbowOnset.GetComponent<RectTransform>().sizeDelta = new Vector2(firstOnsetTile.GetComponent<RectTransform>().rect.width, firstOnsetTile.GetComponent<RectTransform>().rect.height);
+        rainbowRime.GetComponent<RectTransform>().sizeDelta = new Vector2(firstRimeTile.GetComponent<RectTransform>().rect.width, firstRimeTile.GetComponent<RectTransform>().rect.height);
 
         if (!hintShown)
         {
